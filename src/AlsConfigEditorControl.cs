@@ -241,12 +241,16 @@ namespace Agilent.Analytical.GC7890.Als
         /// </summary>
         internal void HandleSetSyringe(ref Syringe syringe)
         {
+            Syringe original = syringe;
             DialogResult result = SyringeSelection.InstallSyringeFromInventory(ref syringe);
             if (result == DialogResult.Cancel)
                 return; // no action
 
             if (syringe.ValidateStrings() == DialogResult.Cancel)
+            {
+                syringe = original;
                 return;
+            }
 
             string question = string.Format(i18N.FMT_CancelSyringeLockQuery, Environment.NewLine);
             string caption = DBAccess.Describe(syringe).Replace(Environment.NewLine, "  ");
@@ -254,9 +258,11 @@ namespace Agilent.Analytical.GC7890.Als
             // leaves everything unchanged.
             if(result != 0 &&
                MessageBox.Show(question, caption, MessageBoxButtons.YesNo, MessageBoxIcon.Warning) != DialogResult.Yes)
+            {
+                syringe = original;
                 return;
+            }
 
-            txtDescribeSyringe.Text = DBAccess.Describe(syringe);
             SyringeSize.Enabled = (result == DialogResult.None);
             if (result == DialogResult.OK)
                 syringe.Volume = m_originalSyringeVolume.Value;
@@ -265,6 +271,7 @@ namespace Agilent.Analytical.GC7890.Als
                 m_originalSyringeVolume = syringe.Volume;
                 qtyProvider.SetRawValue(SyringeSize, syringe.Volume);
             }
+            txtDescribeSyringe.Text = DBAccess.Describe(syringe);
             // The method editor is told only after every check above has passed.
             theMethodEditor.HandleSetSyringeRequest(syringe);
         }
