@@ -37,13 +37,16 @@ namespace Agilent.Analytical.GC7890.Als
             }
         }
 
-        /// <summary>The check box enables the other controls of its group while it is checked.</summary>
+        /// <summary>
+        /// The check box enables the other controls of its group while it is checked; other check
+        /// boxes in the group keep their own state.
+        /// </summary>
         public static void DisableCheckBoxSiblings(CheckBox checkBox)
         {
             EventHandler apply = delegate
             {
                 foreach (Control sibling in checkBox.Parent.Controls)
-                    if (sibling != checkBox)
+                    if (!(sibling is CheckBox))
                         sibling.Enabled = checkBox.Checked;
             };
             checkBox.CheckedChanged += apply;
