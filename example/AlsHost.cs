@@ -44,31 +44,16 @@ namespace AlsExample
             FrontTower = AddTower("FrontTower", GC.ALS.AlsConfiguration.FrontInjector, GC.ALS.AlsVariableConfiguration.FrontInjector, sampler.FrontInjector);
             BackTower = AddTower("BackTower", GC.ALS.AlsConfiguration.BackInjector, GC.ALS.AlsVariableConfiguration.BackInjector, sampler.BackInjector);
 
-            MethodSupplement supplement = GC.ContextualMethod.supplement;
-            if (GC.ALS.HasRoverTray())
-            {
-                AlsExpandedTrayMethodEditorControl tray = new AlsExpandedTrayMethodEditorControl();
-                tray.theMethodEditor = MethodEditor;
-                tray.GC = GC;
-                tray.TrayConfig = GC.ALS.AlsConfiguration.Tray;
-                tray.TrayMethod = sampler.Tray;
-                tray.Supplement = supplement;
-                tray.ShowInjectionSources(GC);
-                tray.RefreshUI();
-                TrayEditor = Add(tray, delegate { tray.Extract(GC); });
-            }
-            else
-            {
-                AlsTrayMethodEditorControl tray = new AlsTrayMethodEditorControl();
-                tray.theMethodEditor = MethodEditor;
-                tray.GC = GC;
-                tray.TrayConfig = GC.ALS.AlsConfiguration.Tray;
-                tray.TrayMethod = sampler.Tray;
-                tray.Supplement = supplement;
-                tray.ShowInjectionSources(GC);
-                tray.RefreshUI();
-                TrayEditor = Add(tray, delegate { tray.Extract(GC); });
-            }
+            // The expanded and the plain tray method editor are set up alike.
+            dynamic tray = GC.ALS.HasRoverTray() ? (GCComponentEditor)new AlsExpandedTrayMethodEditorControl() : new AlsTrayMethodEditorControl();
+            tray.theMethodEditor = MethodEditor;
+            tray.GC = GC;
+            tray.TrayConfig = GC.ALS.AlsConfiguration.Tray;
+            tray.TrayMethod = sampler.Tray;
+            tray.Supplement = GC.ContextualMethod.supplement;
+            tray.ShowInjectionSources(GC);
+            tray.RefreshUI();
+            TrayEditor = Add(tray, (Action)delegate { tray.Extract(GC); });
 
             SamplePrepEditor.Size = new System.Drawing.Size(400, 300);
             m_panel.Controls.Add(SamplePrepEditor);
