@@ -726,7 +726,8 @@ namespace Agilent.Analytical.GC7890.Als
         /// <param name="bEnabled"></param>
         private void EnableOverlapFields(bool bEnabled)
         {
-            this.groupOverlap.Visible = true;
+            // Shown even when the fields are disabled, unless HideOverlap hides it.
+            this.groupOverlap.Visible = !Utility.GetConfigSetting<bool>("HideOverlap", false);
             this.radioOverlappedImmediate.Enabled = bEnabled;
             this.radioOverlapTimeBefore.Enabled = bEnabled;
             this.textOverlapDelayBefore.Enabled = bEnabled;

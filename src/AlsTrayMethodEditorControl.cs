@@ -314,8 +314,9 @@ namespace Agilent.Analytical.GC7890.Als
 
         private void EnableOverlapFields(bool bEnabled)
         {
-            // The group is made visible even when the fields are disabled.
-            groupOverlap.Visible = true;
+            // The group is made visible even when the fields are disabled, unless HideOverlap
+            // hides it.
+            groupOverlap.Visible = !Utility.GetConfigSetting<bool>("HideOverlap", false);
             radioOverlappedImmediate.Enabled = bEnabled;
             radioOverlapTimeBefore.Enabled = bEnabled;
             textOverlapDelayBefore.Enabled = bEnabled;

@@ -21,28 +21,12 @@ namespace AlsEditors.Tests
         /// <summary>The host over the sample, with every setting these editors read set first.</summary>
         static AlsHost Host(bool sourcesInMethod, Action<GCContextualMethod> change)
         {
-            Setting("SourcesInMethod", sourcesInMethod ? "true" : "false");
-            Setting("HideOverlap", "false");
-            Setting("DataSystemRecoverableErrors", "false");
+            TestSupport.Setting("SourcesInMethod", sourcesInMethod ? "true" : "false");
+            TestSupport.Setting("HideOverlap", "false");
+            TestSupport.Setting("DataSystemRecoverableErrors", "false");
             MethodEditor.Settings.SetValue("FrontTower", true);
             MethodEditor.Settings.SetValue("BackTower", true);
             return TestSupport.Host(change);
-        }
-
-        /// <summary>
-        /// An appSettings value as the program's configuration file would give it. Mono builds a new
-        /// AppSettings collection on every read, so TestSupport.Setting does not reach it; the
-        /// value is set in the cached configuration instead.
-        /// </summary>
-        static void Setting(string key, string value)
-        {
-            object system = typeof(ConfigurationManager).GetField("configSystem", BindingFlags.NonPublic | BindingFlags.Static).GetValue(null);
-            Configuration config = (Configuration)system.GetType().GetProperty("Configuration", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(system, null);
-            if (config.AppSettings.Settings[key] == null)
-                config.AppSettings.Settings.Add(key, value);
-            else
-                config.AppSettings.Settings[key].Value = value;
-            Assert.Equal(value, ConfigurationManager.AppSettings[key]);
         }
 
         static void PlainTray(GCContextualMethod m)
@@ -117,6 +101,31 @@ namespace AlsEditors.Tests
                 Assert.False(F<TextBox>(tray, "textOverlapDelayBefore").Enabled);
                 host.Save(TextWriter.Null);
                 Assert.Equal(MethodSupplement.OverlappedInjectionMode.Immediate, s.overlappedInjectionMode);
+            }
+        }
+
+        [Fact]
+        public void HideOverlapHidesTheGroupOfBothTrayEditorsAndKeepsTheMode()
+        {
+            foreach (Action<GCContextualMethod> tray in new Action<GCContextualMethod>[] { PlainTray, m => { } })
+            {
+                TestSupport.Setting("HideOverlap", "true");
+                try
+                {
+                    using (AlsHost host = TestSupport.Host(tray))
+                    {
+                        GroupBox overlap = F<GroupBox>(host.TrayEditor, "groupOverlap");
+                        Assert.False(overlap.Visible);
+                        Assert.Equal(overlap.Left, F<GroupBox>(host.TrayEditor, "groupInjectionSources").Left);
+                        host.Save(TextWriter.Null);
+                        Assert.Equal(MethodSupplement.OverlappedInjectionMode.Delayed, host.GC.ContextualMethod.supplement.overlappedInjectionMode);
+                        Assert.Equal(-2.5, host.GC.ContextualMethod.supplement.overlappedInjectionDelay);
+                    }
+                }
+                finally
+                {
+                    TestSupport.Setting("HideOverlap", "false");
+                }
             }
         }
 
@@ -255,6 +264,7 @@ namespace AlsEditors.Tests
                 F<RadioButton>(tower, "radioVariablePlunger").Checked = true;
                 Assert.True(F<TextBox>(tower, "textInjectSpeed").Enabled);
                 TestSupport.Enter(F<TextBox>(tower, "textInjectSpeed"), "1500");
+                Assert.True(tower.ValidateChildren());
                 TestSupport.Enter(F<TextBox>(tower, "textPreInjectionDwellTime"), "2");
                 Assert.False(tower.ValidateChildren());
                 TestSupport.Enter(F<TextBox>(tower, "textPreInjectionDwellTime"), "0.25");

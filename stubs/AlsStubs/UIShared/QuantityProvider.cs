@@ -234,10 +234,19 @@ namespace Agilent.Analytical.UIShared
         /// </summary>
         private bool Check(Control control, Binding binding)
         {
-            string error = EntryOf(control).Enabled ? ErrorOf(control, binding) : string.Empty;
+            string error = IsChecked(EntryOf(control)) ? ErrorOf(control, binding) : string.Empty;
             if (error.Length > 0 || m_errors != null)
                 Errors.SetError(control, error);
             return error.Length == 0;
+        }
+
+        /// <summary>Disabled entries, and entries hidden in a window that is shown, are not checked.</summary>
+        private static bool IsChecked(Control entry)
+        {
+            Control top = entry;
+            while (top.Parent != null)
+                top = top.Parent;
+            return entry.Enabled && (entry.Visible || !top.Visible);
         }
 
         private string ErrorOf(Control control, Binding binding)
