@@ -59,8 +59,10 @@ namespace AlsEditors.Tests
         public static void Enter(Control box, string text)
         {
             box.Text = text;
-            Invoke(box, "OnValidating", new CancelEventArgs());
-            Invoke(box, "OnValidated", EventArgs.Empty);
+            CancelEventArgs validating = new CancelEventArgs();
+            Invoke(box, "OnValidating", validating);
+            if (!validating.Cancel)
+                Invoke(box, "OnValidated", EventArgs.Empty);
         }
 
         public static void Invoke(Control control, string method, EventArgs e)

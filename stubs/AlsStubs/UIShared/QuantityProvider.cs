@@ -221,9 +221,11 @@ namespace Agilent.Analytical.UIShared
             if (binding.Hooked)
                 return;
             binding.Hooked = true;
-            EntryOf(control).Validating += delegate
+            // A bad entry cancels the validation, so its Validated does not follow and the
+            // container's ValidateChildren reports it.
+            EntryOf(control).Validating += delegate(object sender, CancelEventArgs e)
             {
-                Check(control, binding);
+                e.Cancel = !Check(control, binding);
                 OnStateChanged();
             };
         }
