@@ -18,8 +18,6 @@ namespace AlsEditors.Tests
     {
         static ALSInfo Fixed(GCContextualMethod m) => m.configuration.GCConfiguration.Fixed.ALS;
 
-        static void PlainTray(GCContextualMethod m) => Fixed(m).Tray.Model = "Tray T1";
-
         static T F<T>(Control root, string name) where T : Control => TestSupport.Find<T>(root, name);
 
         /// <summary>The editors of the kind in the ALS configuration panel.</summary>
@@ -55,7 +53,7 @@ namespace AlsEditors.Tests
         [Fact]
         public void Job1_PanelHoldsTowersAndPlainTrayAndExtractsTheirEdits()
         {
-            using (AlsHost host = TestSupport.Host(PlainTray))
+            using (AlsHost host = TestSupport.Host(TestSupport.PlainTray))
             {
                 AlsTowerConfigEditorControl[] towers = Towers(host);
                 Assert.Equal(2, towers.Length);
@@ -88,7 +86,7 @@ namespace AlsEditors.Tests
             foreach (bool withTray in new[] { false, true })
             {
                 GCContextualMethod m = TestSupport.Sample();
-                PlainTray(m);
+                TestSupport.PlainTray(m);
                 Fixed(m).FrontInjector.Present = false;
                 Fixed(m).BackInjector.Present = false;
                 if (!withTray)
@@ -345,7 +343,7 @@ namespace AlsEditors.Tests
         [Fact]
         public void Job5_PlainTrayShowsAndEditsTheBarcodeReaderOnlyWhenPresent()
         {
-            using (AlsHost host = TestSupport.Host(PlainTray))
+            using (AlsHost host = TestSupport.Host(TestSupport.PlainTray))
             {
                 AlsTrayConfigEditorControl tray = In<AlsTrayConfigEditorControl>(host).Single();
                 Assert.Equal("Tray T1", F<Label>(tray, "txtModel").Text);
@@ -363,7 +361,7 @@ namespace AlsEditors.Tests
                 Assert.Equal(OnOffState.Off, V(host).Tray.BarcodeReader.EnableChecksum);
                 Assert.Equal(ALSBarcodeSymEnum.Code128, V(host).Tray.BarcodeReader.BCRSymbol);
             }
-            using (AlsHost host = TestSupport.Host(m => { PlainTray(m); Fixed(m).Tray.BCRPresent = false; }))
+            using (AlsHost host = TestSupport.Host(m => { TestSupport.PlainTray(m); Fixed(m).Tray.BCRPresent = false; }))
             {
                 AlsTrayConfigEditorControl tray = In<AlsTrayConfigEditorControl>(host).Single();
                 Assert.False(F<GroupBox>(tray, "grpBCROptions").Enabled);

@@ -29,11 +29,6 @@ namespace AlsEditors.Tests
             return TestSupport.Host(change);
         }
 
-        static void PlainTray(GCContextualMethod m)
-        {
-            m.configuration.GCConfiguration.Fixed.ALS.Tray.Model = "Tray T1";
-        }
-
         static T F<T>(Control root, string name) where T : Control
         {
             return TestSupport.Find<T>(root, name);
@@ -42,7 +37,7 @@ namespace AlsEditors.Tests
         [Fact]
         public void PlainTrayEditsOverlapSourceAndErrorAction()
         {
-            using (AlsHost host = Host(true, PlainTray))
+            using (AlsHost host = Host(true, TestSupport.PlainTray))
             {
                 AlsTrayMethodEditorControl tray = Assert.IsType<AlsTrayMethodEditorControl>(host.TrayEditor);
                 Assert.True(F<CheckBox>(tray, "checkEnableOverlappedInjection").Checked);
@@ -76,7 +71,7 @@ namespace AlsEditors.Tests
         {
             using (AlsHost host = Host(false, m =>
             {
-                PlainTray(m);
+                TestSupport.PlainTray(m);
                 m.supplement.overlappedInjectionMode = MethodSupplement.OverlappedInjectionMode.Off;
                 m.supplement.AlsErrorAction = SequenceAction.abort;
             }))
@@ -107,7 +102,7 @@ namespace AlsEditors.Tests
         [Fact]
         public void HideOverlapHidesTheGroupOfBothTrayEditorsAndKeepsTheMode()
         {
-            foreach (Action<GCContextualMethod> tray in new Action<GCContextualMethod>[] { PlainTray, m => { } })
+            foreach (Action<GCContextualMethod> tray in new Action<GCContextualMethod>[] { TestSupport.PlainTray, m => { } })
             {
                 TestSupport.Setting("HideOverlap", "true");
                 try

@@ -41,6 +41,12 @@ namespace AlsEditors.Tests
             return host;
         }
 
+        /// <summary>Makes the sample's rover tray a plain one.</summary>
+        public static void PlainTray(GCContextualMethod method)
+        {
+            method.configuration.GCConfiguration.Fixed.ALS.Tray.Model = "Tray T1";
+        }
+
         /// <summary>Shows a control in a form of its own.</summary>
         public static Form Show(Control control)
         {
