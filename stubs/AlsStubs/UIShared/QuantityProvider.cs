@@ -22,7 +22,6 @@ namespace Agilent.Analytical.UIShared
             public double Multiplier = 1;
             public double Offset = 0;
             public string NumericFormat = "G";
-            public string DisplayUnits;
             public bool ProhibitDecimal;
             public bool Hooked;
         }
@@ -114,7 +113,7 @@ namespace Agilent.Analytical.UIShared
         /// </summary>
         public void SetDisplayUnits(Control control, string units)
         {
-            Bind(control).DisplayUnits = units;
+            Bind(control);
             Tools.SetToolTip(EntryOf(control), units);
         }
 
