@@ -505,7 +505,11 @@ namespace Agilent.Analytical.GC7890.Als
             if (m_bReadOnlyMethod)
                 return;
 
+            // The editors of the previous GC are released, and none of them gets status.
+            for (int i = pnlALSConfig.Controls.Count - 1; i >= 0; i--)
+                pnlALSConfig.Controls[i].Dispose();
             pnlALSConfig.Controls.Clear();
+            m_statusConsumer = null;
             lblNoInjectorsInstalled.Text = u18N.NO_INJECTORS;
             lblNoInjectorsInstalled.Visible = true;
 
@@ -533,7 +537,8 @@ namespace Agilent.Analytical.GC7890.Als
             }
             if (m_fixedConfig.Tray != null && m_varConfig.Tray != null)
             {
-                lblNoInjectorsInstalled.Visible = false;
+                if (m_fixedConfig.Tray.Present)
+                    lblNoInjectorsInstalled.Visible = false;
                 if (m_GC.ALS.HasRoverTray())
                 {
                     m_statusConsumer = new AlsExpandedTrayConfigEditorControl(m_varConfig.Tray, m_fixedConfig.Tray);

@@ -566,6 +566,8 @@ namespace Agilent.Analytical.GC7890.Als
                 // Replaces the designer maximum of 999.99 with the GC run time, so a "before"
                 // delay can never exceed the run.
                 this.qtyProvider.SetMaximumValue(this.textOverlapDelayBefore, m_GC.RunTime());
+                // Only the Immediate and Delayed branches below check the box again.
+                this.checkEnableOverlappedInjection.Checked = false;
                 if (Utility.GetConfigSetting<bool>("HideOverlap", false))
                 {
                     // Hide the overlap group completely, make sources groupbox equal to it
@@ -645,8 +647,7 @@ namespace Agilent.Analytical.GC7890.Als
 
                 // Barcode settings require both a tray method and a barcode reader in the tray
                 // configuration.
-                if (!TrayConfig.BCRPresent)
-                    this.groupBarcode.Enabled = false;
+                this.groupBarcode.Enabled = TrayConfig.BCRPresent;
             }
             else
             {

@@ -926,8 +926,9 @@ namespace Agilent.Analytical.GC7890.Als
             }
             else
             {
-                // Converts to 1-based by changing Location on the object returned from ALS itself.
-                m_syringe.Location++;		// to make it 1-based
+                // Sets the 1-based location on the object returned from ALS itself, as the
+                // configuration editor does, so repeated calls keep it.
+                m_syringe.Location = m_isFront ? 1 : 2;
             }
 
             GetSyringeVolume();
@@ -2101,8 +2102,8 @@ namespace Agilent.Analytical.GC7890.Als
 			{
 				HandleInjectionTypeFields();
 			}
-			// Runs on uncheck too, so leaving large volume disables the delay.
-			EnableMultipleInjDelayFields(this.radioLVInj.Checked);
+			// Runs on uncheck too, so leaving large volume disables the delay; one rep keeps it disabled.
+			EnableMultipleInjDelayFields(this.radioLVInj.Checked && qtyProvider.GetRawValue(textLargeVolumeReps) != 1.0);
 		}
 
 		// these are all the same

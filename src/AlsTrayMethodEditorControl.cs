@@ -128,6 +128,9 @@ namespace Agilent.Analytical.GC7890.Als
                 // method's run time. The after-delay field keeps its fixed limit.
                 qtyProvider.SetMaximumValue(textOverlapDelayBefore, m_GC.RunTime());
 
+                // Only the IMMEDIATE and DELAYED branches below check the box again.
+                checkEnableOverlappedInjection.Checked = false;
+
                 if (Utility.GetConfigSetting<bool>("HideOverlap", false))
                 {
                     groupOverlap.Visible = false;

@@ -105,6 +105,13 @@ namespace AlsEditors.Tests
                     Assert.Equal(u18N.NO_INJECTORS, F<Label>(panel, "lblNoInjectorsInstalled").Text);
                     Assert.Empty(TestSupport.All(panel).OfType<AlsTowerConfigEditorControl>());
                     Assert.Equal(withTray ? 1 : 0, TestSupport.All(panel).OfType<AlsTrayConfigEditorControl>().Count());
+                    if (!withTray)
+                        continue;
+                    // A tray that is not present is not installed either.
+                    gc.ALS.AlsConfiguration.Tray.Present = false;
+                    panel.GC = gc;
+                    Assert.True(F<Label>(panel, "lblNoInjectorsInstalled").Visible);
+                    Assert.Empty(TestSupport.All(panel).OfType<AlsTrayConfigEditorControl>());
                 }
             }
         }

@@ -63,7 +63,18 @@ namespace AlsEditors.Tests
                 Assert.Equal(3.0, s.overlappedInjectionDelay);
                 Assert.Equal("GC_Back", s.InjectorID);
                 Assert.Equal(SequenceAction.abort, s.AlsErrorAction);
+                AssertOffAfterOnStaysOff(host);
             }
+        }
+
+        /// <summary>A method with overlap off, shown after one with overlap on, is shown and saved off.</summary>
+        static void AssertOffAfterOnStaysOff(AlsHost host)
+        {
+            host.GC.ContextualMethod.supplement.overlappedInjectionMode = MethodSupplement.OverlappedInjectionMode.Off;
+            host.TrayEditor.GetType().GetMethod("RefreshUI").Invoke(host.TrayEditor, null);
+            Assert.False(F<CheckBox>(host.TrayEditor, "checkEnableOverlappedInjection").Checked);
+            host.Save(TextWriter.Null);
+            Assert.Equal(MethodSupplement.OverlappedInjectionMode.Off, host.GC.ContextualMethod.supplement.overlappedInjectionMode);
         }
 
         [Fact]
@@ -166,6 +177,7 @@ namespace AlsEditors.Tests
                 Assert.Equal(3, t.Mixing.Cycles);
                 Assert.Equal(10u, t.Mixing.Time);
                 Assert.Equal(1000, t.Mixing.Speed);
+                AssertOffAfterOnStaysOff(host);
             }
         }
 
@@ -207,6 +219,11 @@ namespace AlsEditors.Tests
                 ALSTrayControl t = host.GC.ContextualMethod.method.Sampler.Tray;
                 Assert.True(t.UseBarcodeReader);
                 Assert.Null(t.BCRHeating);
+
+                // The next method's tray has a reader: the group can be edited again.
+                host.GC.ALS.AlsConfiguration.Tray.BCRPresent = true;
+                ((AlsExpandedTrayMethodEditorControl)host.TrayEditor).RefreshUI();
+                Assert.True(F<GroupBox>(host.TrayEditor, "groupBarcode").Enabled);
             }
         }
 
@@ -346,12 +363,15 @@ namespace AlsEditors.Tests
             using (AlsHost host = Host(true, null))
             {
                 AlsTowerMethodEditorControl tower = host.FrontTower;   // configured 10 uL, sample 10 %
-                host.GC.ALS.FrontSyringe = new Syringe { Id = 2, Volume = 25, PartNumber = "P-25", Description = "Gold 25 uL" };
+                // Stored 1-based, as the configuration editor stores it; told twice.
+                host.GC.ALS.FrontSyringe = new Syringe { Id = 2, Volume = 25, PartNumber = "P-25", Description = "Gold 25 uL", Location = 1 };
+                tower.ConsumablesChanged();
                 tower.ConsumablesChanged();
                 tower.RefreshUI();
                 string description = F<TextBox>(tower, "txtDescribeSyringe").Text;
                 Assert.Contains("P-25  Gold 25 uL", description);
                 Assert.Contains("Volume: 25 uL", description);
+                Assert.Contains("Location: front", description);
                 Assert.Equal("2.5 uL", F<ComboBox>(tower, "comboInjectionVolume").Text);
                 host.Save(TextWriter.Null);
                 Assert.Equal(10, host.GC.ContextualMethod.method.Sampler.FrontInjector.Sample[0].Volume);
