@@ -2102,8 +2102,9 @@ namespace Agilent.Analytical.GC7890.Als
 			{
 				HandleInjectionTypeFields();
 			}
-			// Runs on uncheck too, so leaving large volume disables the delay; one rep keeps it disabled.
-			EnableMultipleInjDelayFields(this.radioLVInj.Checked && qtyProvider.GetRawValue(textLargeVolumeReps) != 1.0);
+			// Leaving large volume disables the delay; on check HandleInjectionTypeFields sets it by the reps.
+			if (this.radioLVInj.Checked == false)
+				EnableMultipleInjDelayFields(false);
 		}
 
 		// these are all the same
