@@ -243,19 +243,19 @@ namespace Agilent.Analytical.GC7890.Als
             OnStateChanged(e);
         }
 
-        public AlsExpandedTrayConfigEditorControl(ALSVariableInfoTray m_varConfig, ALSTrayInfo m_fixedTrayConfig)
+        public AlsExpandedTrayConfigEditorControl(ALSVariableInfoTray varConfig, ALSTrayInfo fixedTrayConfig)
             : this()
         {
             
-            Tag = m_varConfig;
-            m_fixedConfig = m_fixedTrayConfig;
+            Tag = varConfig;
+            m_fixedConfig = fixedTrayConfig;
 
             // With no variable config the controls keep their designer defaults. Whenever one is
             // given, the fixed config must be non-null, as it is read without a check here and in
             // Extract.
-            if (m_varConfig != null)
+            if (varConfig != null)
             {
-                if (m_fixedTrayConfig.BCRPresent)
+                if (fixedTrayConfig.BCRPresent)
                 {
                     //Place the string representations of the BCR options into the combo box.
                     this.cbo_BCROptions.Items.Clear();
@@ -271,9 +271,9 @@ namespace Agilent.Analytical.GC7890.Als
                     this.cbo_BCROptions.Items.Add(i18N.BCR_UPCE);
                     // The combo index is cast straight from the symbol enum, and Extract casts it
                     // back, so the items above must stay in the enum's order.
-                    this.cbo_BCROptions.SelectedIndex = (int)m_varConfig.BarcodeReader.BCRSymbol;
+                    this.cbo_BCROptions.SelectedIndex = (int)varConfig.BarcodeReader.BCRSymbol;
 
-                    if (m_varConfig.BarcodeReader.EnableChecksum == OnOffState.On)
+                    if (varConfig.BarcodeReader.EnableChecksum == OnOffState.On)
                     {
                         chkEnableBarcodeChecksum.Checked = true;
                     }
@@ -287,10 +287,10 @@ namespace Agilent.Analytical.GC7890.Als
                     this.grpBCROptions.Enabled = false;
                 }
 
-                if (m_varConfig.TrayChiller != null)
+                if (varConfig.TrayChiller != null)
                 {
                     this.grpTrayChiller.Enabled = true;
-                    if (m_varConfig.TrayChiller.Enable == OnOffState.On)
+                    if (varConfig.TrayChiller.Enable == OnOffState.On)
                     {
                         // The CheckedChanged handlers are already attached by this(), so checking
                         // a box here raises OnStateChanged during construction.
@@ -301,16 +301,16 @@ namespace Agilent.Analytical.GC7890.Als
                         chkReadyEnabled.Checked = false;
                     }
 
-                    this.spactChiller.Setpoint = m_varConfig.TrayChiller.TargetTemp;
-                    qtyProvider.SetRawValue(txtReadyRange, m_varConfig.TrayChiller.ErrorBand);
+                    this.spactChiller.Setpoint = varConfig.TrayChiller.TargetTemp;
+                    qtyProvider.SetRawValue(txtReadyRange, varConfig.TrayChiller.ErrorBand);
                 }
                 else
                 {
                     this.grpTrayChiller.Enabled = false;
                 }
 
-                txtModel.Text = m_fixedTrayConfig.Model;
-                txtFirmwareRev.Text = m_fixedTrayConfig.FirmwareRev;
+                txtModel.Text = fixedTrayConfig.Model;
+                txtFirmwareRev.Text = fixedTrayConfig.FirmwareRev;
             }
         }
         #endregion Constructor
@@ -343,41 +343,41 @@ namespace Agilent.Analytical.GC7890.Als
 
         public override void Extract()
         {
-            ALSVariableInfoTray m_varConfig = Tag as ALSVariableInfoTray;
+            ALSVariableInfoTray varConfig = Tag as ALSVariableInfoTray;
 
-            if (m_varConfig != null)
+            if (varConfig != null)
             {
                 // Without a reader the stored barcode settings are left as they were.
                 if (m_fixedConfig.BCRPresent)
                 {
-                    m_varConfig.BarcodeReader.BCRSymbol = (ALSBarcodeSymEnum)cbo_BCROptions.SelectedIndex;
+                    varConfig.BarcodeReader.BCRSymbol = (ALSBarcodeSymEnum)cbo_BCROptions.SelectedIndex;
                     if (chkEnableBarcodeChecksum.Checked)
                     {
-                        m_varConfig.BarcodeReader.EnableChecksum = OnOffState.On;
+                        varConfig.BarcodeReader.EnableChecksum = OnOffState.On;
                     }
                     else
                     {
-                        m_varConfig.BarcodeReader.EnableChecksum = OnOffState.Off;
+                        varConfig.BarcodeReader.EnableChecksum = OnOffState.Off;
                     }
                 }
                 // A null chiller, whose group the constructor disables, leaves the chiller fields
                 // unwritten.
-                if (m_varConfig.TrayChiller != null)
+                if (varConfig.TrayChiller != null)
                 {
                     if (chkReadyEnabled.Checked)
                     {
-                        m_varConfig.TrayChiller.Enable = OnOffState.On;
+                        varConfig.TrayChiller.Enable = OnOffState.On;
                     }
                     else
                     {
-                        m_varConfig.TrayChiller.Enable = OnOffState.Off;
+                        varConfig.TrayChiller.Enable = OnOffState.Off;
                     }
 
                     // The cast truncates, e.g. 12.7 gives 12, though the G0 format and
                     // ProhibitDecimal keep entries whole.
-                    m_varConfig.TrayChiller.TargetTemp = (int)spactChiller.Setpoint;
+                    varConfig.TrayChiller.TargetTemp = (int)spactChiller.Setpoint;
                     // The designer limits this band to whole values from 1 to 10.
-                    m_varConfig.TrayChiller.ErrorBand = (int)qtyProvider.GetRawValue(this.txtReadyRange);
+                    varConfig.TrayChiller.ErrorBand = (int)qtyProvider.GetRawValue(this.txtReadyRange);
                 }
             }
         }
