@@ -1525,16 +1525,16 @@ namespace Agilent.Analytical.GC7890.Als
 
                 // With a fixed carriage, the air gaps already in the method are kept.
                 if (m_injectorConfig.SyringeCarriageSpecified == false || m_injectorConfig.SyringeCarriage != SyringeCarriageEnum.Fixed)
-                    method.Sample[0].Airgap = (int)Convert.ToInt16(qtyProvider.GetRawValue(textAirGap1) / dSyringeVolume * 100);
+                    method.Sample[0].Airgap = Convert.ToInt16(qtyProvider.GetRawValue(textAirGap1) / dSyringeVolume * 100);
 
                 if ((this.radioSandwichInj2.Checked == true) || (this.radioSandwichInj3.Checked == true))
                 {
-                    method.Sample[1].Volume = (int)Convert.ToInt16(qtyProvider.GetRawValue(textLayer2Vol) / dSyringeVolume * 100);
-                    method.Sample[2].Volume = (int)Convert.ToInt16(qtyProvider.GetRawValue(textLayer3Vol) / dSyringeVolume * 100);
+                    method.Sample[1].Volume = Convert.ToInt16(qtyProvider.GetRawValue(textLayer2Vol) / dSyringeVolume * 100);
+                    method.Sample[2].Volume = Convert.ToInt16(qtyProvider.GetRawValue(textLayer3Vol) / dSyringeVolume * 100);
                     if (m_injectorConfig.SyringeCarriageSpecified == false || m_injectorConfig.SyringeCarriage != SyringeCarriageEnum.Fixed)
                     {
-                        method.Sample[1].Airgap = (int)Convert.ToInt16(qtyProvider.GetRawValue(textAirGap2) / dSyringeVolume * 100);
-                        method.Sample[2].Airgap = (int)Convert.ToInt16(qtyProvider.GetRawValue(textAirGap3) / dSyringeVolume * 100);
+                        method.Sample[1].Airgap = Convert.ToInt16(qtyProvider.GetRawValue(textAirGap2) / dSyringeVolume * 100);
+                        method.Sample[2].Airgap = Convert.ToInt16(qtyProvider.GetRawValue(textAirGap3) / dSyringeVolume * 100);
                     }
                 }
             }
@@ -1906,21 +1906,20 @@ namespace Agilent.Analytical.GC7890.Als
 		
 		private void radioSlowPlunger_CheckedChanged(object sender, EventArgs e)
 		{
-			int dispense = 200;
-			int inject = 20;
+			int inject = 200;
+			int dispense = 20;
 			int draw = 200;
 
 			if( radioSlowPlunger.Checked )
 			{
-				    // The local named inject goes to the washes and dispense goes to the
-				    // injection. This gives washes 20 and injection 200, the combination
+				    // Washes dispense at 20 and the injection at 200, the combination
 				    // IsSlowPlunger tests for.
 				    m_injectorMethodForEdit.PostWashA.DispenseSpeed
 						= m_injectorMethodForEdit.PostWashB.DispenseSpeed
 						= m_injectorMethodForEdit.PreWashA.DispenseSpeed
 						= m_injectorMethodForEdit.PreWashB.DispenseSpeed
-						= m_injectorMethodForEdit.SampleWash.DispenseSpeed = inject;
-					m_injectorMethodForEdit.Injection.DispenseSpeed = dispense;
+						= m_injectorMethodForEdit.SampleWash.DispenseSpeed = dispense;
+					m_injectorMethodForEdit.Injection.DispenseSpeed = inject;
 					m_injectorMethodForEdit.PreWashA.DrawSpeed
 						= m_injectorMethodForEdit.PreWashB.DrawSpeed
 						= m_injectorMethodForEdit.PostWashA.DrawSpeed
