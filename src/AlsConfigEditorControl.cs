@@ -170,8 +170,7 @@ namespace Agilent.Analytical.GC7890.Als
                     m_varConfig = m_GC.ALS.AlsVariableConfiguration.BackInjector;
                     break;
                 default:
-                    ArgumentException ae = new ArgumentException("Program Error in ALSConfigEditor Control");
-                    throw ae;
+                    throw new ArgumentException("Program Error in ALSConfigEditor Control");
             }
             TowerInit(iLoc, m_varConfig, m_fixedConfig);
             if (Utility.IsGCModelNumber(Utility.GC78SeriesModelNumber.A7Q60))
@@ -229,8 +228,7 @@ namespace Agilent.Analytical.GC7890.Als
                 // triggering it.
                 if (!Utility.ApproximatelyEqual(m_syringe.Volume, m_originalSyringeVolume.Value))
                 {
-                    string warn = string.Format(i18N.FMT_WarnSyringeReplaced, Environment.NewLine);
-                    txtDescribeSyringe.Text += warn;
+                    txtDescribeSyringe.Text += string.Format(i18N.FMT_WarnSyringeReplaced, Environment.NewLine);
                 }
             }
         }
@@ -254,9 +252,9 @@ namespace Agilent.Analytical.GC7890.Als
 
             string question = string.Format(i18N.FMT_CancelSyringeLockQuery, Environment.NewLine);
             string caption = DBAccess.Describe(syringe).Replace(Environment.NewLine, "  ");
-            // DialogResult.None is 0, so only that result skips the confirmation. Answering No
-            // leaves everything unchanged.
-            if(result != 0 &&
+            // Only DialogResult.None skips the confirmation. Answering No leaves everything
+            // unchanged.
+            if(result != DialogResult.None &&
                MessageBox.Show(question, caption, MessageBoxButtons.YesNo, MessageBoxIcon.Warning) != DialogResult.Yes)
             {
                 syringe = original;
