@@ -466,13 +466,13 @@ namespace Agilent.Analytical.GC7890.Als
                 gc.GetInjectorInfo(out injInfo);
                 if (injInfo != null && injInfo.InjectLocation != null)
                 {
-                    foreach(IRCInjectLocationType t in injInfo.InjectLocation)
+                    foreach(IRCInjectLocationType locationType in injInfo.InjectLocation)
                     {
-                        if(t.InjectorDescriptions!=null)
+                        if(locationType.InjectorDescriptions!=null)
                         {
-                            foreach(IRCInjectorDescription h in t.InjectorDescriptions)
+                            foreach(IRCInjectorDescription description in locationType.InjectorDescriptions)
                             {
-                                this.lstSources.Items.Add(new InjectorDescriptionEx(h));
+                                this.lstSources.Items.Add(new InjectorDescriptionEx(description));
                             }
                         }
                     }
@@ -484,7 +484,7 @@ namespace Agilent.Analytical.GC7890.Als
                     ext.injector.ID = "EXTERNAL";
                     ext.injector.Name = u18N.GC_External;
                     this.lstSources.Items.Add(ext);
-                    string activeInjectorID = ((MethodSupplement)m_methodSupplement == null) ? String.Empty : m_methodSupplement.InjectorID;
+                    string activeInjectorID = (m_methodSupplement == null) ? String.Empty : m_methodSupplement.InjectorID;
                     // An injector ID with no matching entry leaves the selection at -1, and the
                     // first entry is selected below.
                     for (int i = 0; i < this.lstSources.Items.Count; i++)
@@ -522,9 +522,9 @@ namespace Agilent.Analytical.GC7890.Als
                 {
                     // When this setting is true, the error-action controls stay hidden whatever
                     // injectors are present.
-                    bool isOffline = Utility.GetConfigSetting<bool>("DataSystemRecoverableErrors", false);
+                    bool dataSystemRecoverableErrors = Utility.GetConfigSetting<bool>("DataSystemRecoverableErrors", false);
 
-                    if (!isOffline)
+                    if (!dataSystemRecoverableErrors)
                     {
                         // The error action is offered only when a front or back injector is
                         // configured.
@@ -683,7 +683,7 @@ namespace Agilent.Analytical.GC7890.Als
                 gc.ContextualMethod.supplement.overlappedInjectionDelay = qtyProvider.GetRawValue(textOverlapDelayAfter);
             }
             
-            //set ALSTaryControl properties
+            //set ALSTrayControl properties
             if (this.TrayConfig.BCRPresent)
             {
                 gc.ContextualMethod.method.Sampler.Tray.UseBarcodeReader = this.checkEnableBCR.Checked;
@@ -736,7 +736,7 @@ namespace Agilent.Analytical.GC7890.Als
             this.radioOverlapTimeAfter.Enabled = bEnabled;
             this.textOverlapDelayAfter.Enabled = bEnabled;
             this.labelOverlapMinAfter.Enabled = bEnabled;
-            // Must run after the loop above, because it overrides the delay boxes: each is enabled
+            // Must run after the lines above, because it overrides the delay boxes: each is enabled
             // only when its radio is checked and overlap is enabled.
             EnableOverlapText();
         }
