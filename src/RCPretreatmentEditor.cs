@@ -33,9 +33,7 @@ namespace Agilent.Analytical.GC7890.Als
         }
         void RCPretreatmentEditor_Paint(object sender, PaintEventArgs e)
         {
-            string s = e.ClipRectangle.ToString();
-
-            ts.TraceInformation(atTime("Paint: " + s));
+            ts.TraceInformation(atTime("Paint: " + e.ClipRectangle));
             // ValidateRect with a null rectangle marks the whole client area of that window as
             // valid, which removes it from the pending repaint region.
             ValidateRect(CreateParams.Parent, IntPtr.Zero);
@@ -128,18 +126,17 @@ namespace Agilent.Analytical.GC7890.Als
             IEzspEditor iee = samplerProgramEditor as IEzspEditor;
             if (iee != null)
             {
-                System.Collections.Generic.List<string> strs = new System.Collections.Generic.List<string>();
+                System.Collections.Generic.List<string> injectorIds = new System.Collections.Generic.List<string>();
                 if (m_gcConfig.configuration.GCConfiguration.Fixed.ALS.FrontInjector != null &&
                     m_gcConfig.configuration.GCConfiguration.Fixed.ALS.FrontInjector.Present)
-                    strs.Add("GC_Front");
+                    injectorIds.Add("GC_Front");
                 if (m_gcConfig.configuration.GCConfiguration.Fixed.ALS.BackInjector != null &&
                     m_gcConfig.configuration.GCConfiguration.Fixed.ALS.BackInjector.Present)
-                    strs.Add("GC_Back");
-                iee.InjectorTypeID = new string[strs.Count];
-                strs.CopyTo(iee.InjectorTypeID);
+                    injectorIds.Add("GC_Back");
+                iee.InjectorTypeID = new string[injectorIds.Count];
+                injectorIds.CopyTo(iee.InjectorTypeID);
             }
-            AlsSamplePrepConfig alsConfig = new AlsSamplePrepConfig(injectors, tray);
-            samplerProgramEditor.AlsConfig = m_alsConfig = alsConfig;
+            samplerProgramEditor.AlsConfig = m_alsConfig = new AlsSamplePrepConfig(injectors, tray);
             // The command list is reset to empty before InitializeFromConfig, so any previous
             // program commands are dropped.
             samplerProgramEditor.CommandObjectList = new System.Collections.Generic.List<ISamplerCommand>();
